@@ -1,0 +1,386 @@
+// The members of Module1 that its first part calls and does not hold, each derived from its callers.
+internal partial class Module1
+{
+    internal static bool arh;
+
+    internal static bool aro;
+
+    internal static bool arf;
+
+    internal static bool arl;
+
+    internal static int ari;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** ary;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static unsafe void** asc;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint arz;
+
+    internal static uint __scrt_native_dllmain_reason;
+
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ATL.CNilStringData nilStringData;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ATL.CAtlStringMgr stringMgr;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ATL.CImage.CInitGDIPlus initGdiPlus;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static ATL.CImage.CDCCache dcCache;
+
+    internal static unsafe readonly AFX_MSGMAP* resultDialogMessageMap = EmptyMessageMap();
+
+    internal static unsafe readonly AFX_MSGMAP* periodDialogMessageMap = EmptyMessageMap();
+
+    // The module's start: the C++/CLI module constructor.
+    unsafe static Module1()
+    {
+        c.LanguageSupport languageSupport;
+        LanguageSupportCtor(&languageSupport);
+        try
+        {
+            LanguageSupportInitialize(&languageSupport);
+        }
+        finally
+        {
+            LanguageSupportDtor(&languageSupport);
+        }
+    }
+
+    internal unsafe static void bnt(c.LanguageSupport* self)
+    {
+        vtablesProgress = c.Progress.Finished;
+        InitializeDefaultAppDomain(self);
+        perAppDomainProgress = c.Progress.Started;
+        _initatexit_app_domain();
+        perAppDomainProgress = c.Progress.Finished;
+        initializationProgress = c.Progress.Finished;
+        initializedFlag = 1;
+        InitializeUninitializer(self);
+    }
+
+    internal static void bnf()
+    {
+        perProcessProgress = c.Progress.Started;
+        _initatexit_m();
+        EmptyInitializer01();
+        EmptyInitializer02();
+        EmptyInitializer03();
+        EmptyInitializer04();
+        EmptyInitializer05();
+        EmptyInitializer06();
+        EmptyInitializer07();
+        EmptyInitializer08();
+        EmptyInitializer09();
+        EmptyInitializer10();
+        EmptyInitializer11();
+        EmptyInitializer12();
+        EmptyInitializer13();
+        EmptyInitializer14();
+        EmptyInitializer15();
+        EmptyInitializer16();
+        EmptyInitializer17();
+        EmptyInitializer18();
+        EmptyInitializer19();
+        EmptyInitializer20();
+        EmptyInitializer21();
+        EmptyInitializer22();
+        EmptyInitializer23();
+        StringMgrInitialize();
+        ImageInitialize();
+        RegisterAtExit();
+        arh = true;
+        perProcessProgress = c.Progress.Finished;
+    }
+
+    // The module has per-process initializers (bnf runs them) and no native start-up of its own.
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool bnb() => true;
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static bool bnc() => false;
+
+    internal unsafe static void bnw()
+    {
+        UninitializeDefaultDomain(null);
+    }
+
+    internal unsafe static int _atexit_m(delegate*<void> func)
+    {
+        fixed (uint* size = &arz)
+        fixed (void*** end = &asc)
+        fixed (void*** begin = &ary)
+        {
+            return _atexit_helper(func, size, end, begin);
+        }
+    }
+
+    internal unsafe static void _exit_callback()
+    {
+        fixed (void*** end = &asc)
+        fixed (void*** begin = &ary)
+        {
+            RunExitList(begin, end);
+        }
+    }
+
+    internal unsafe static void _app_exit_callback()
+    {
+        fixed (void*** end = &__onexitend_app_domain)
+        fixed (void*** begin = &__onexitbegin_app_domain)
+        {
+            RunExitList(begin, end);
+        }
+    }
+
+    // Runs an exit list last-registered first, then frees it, so that it runs once.
+    internal unsafe static void RunExitList(void*** beginSlot, void*** endSlot)
+    {
+        if (*beginSlot == null)
+        {
+            return;
+        }
+        void** begin = (void**)DecodePointer(*beginSlot);
+        void** end = (void**)DecodePointer(*endSlot);
+        *beginSlot = null;
+        *endSlot = null;
+        while (end > begin)
+        {
+            end--;
+            ((delegate*<void>)*end)();
+        }
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
+    }
+
+    internal unsafe static void __ehvec_dtor(void* ptr, uint size, uint count, delegate*<void*, void> destructor)
+    {
+        while (count > 0)
+        {
+            count--;
+            destructor((void*)((long)ptr + count * size));
+        }
+    }
+
+    internal unsafe static void boj(object value)
+    {
+        lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    internal static object bok()
+    {
+        return GetLockHandle() is System.Runtime.InteropServices.GCHandle handle ? handle.Target : null;
+    }
+
+    internal unsafe static void bol()
+    {
+        if (GetLockHandle() is System.Runtime.InteropServices.GCHandle handle)
+        {
+            handle.Free();
+            lockHandle = null;
+        }
+    }
+
+    internal unsafe static void bge()
+    {
+        fixed (ATL.CNilStringData* nil = &nilStringData)
+        fixed (ATL.CAtlStringMgr* manager = &stringMgr)
+        {
+            NilStringDataCtor(nil);
+            NilStringDataSetManager(nil, StringMgrAsInterface(manager));
+        }
+    }
+
+    internal unsafe static void bhc()
+    {
+        fixed (ATL.CImage.CInitGDIPlus* init = &initGdiPlus)
+        {
+            InitGdiPlusCtor(init);
+        }
+    }
+
+    internal unsafe static void bhd()
+    {
+        fixed (ATL.CImage.CDCCache* cache = &dcCache)
+        {
+            DcCacheCtor(cache);
+        }
+    }
+
+    // Destroys the CImage statics that bhc and bhd made.
+    internal unsafe static void bfw()
+    {
+        fixed (ATL.CImage.CDCCache* cache = &dcCache)
+        fixed (ATL.CImage.CInitGDIPlus* init = &initGdiPlus)
+        {
+            DcCacheDtor(cache);
+            InitGdiPlusDtor(init);
+        }
+    }
+
+    internal unsafe static CWnd* AfxGetMainWnd()
+    {
+        CWinThread* thread = AfxGetThread();
+        if (thread == null)
+        {
+            return null;
+        }
+        // m_pMainWnd of the 32-bit CWinThread
+        return *(CWnd**)((long)thread + 28);
+    }
+
+    // A message map with no entries of its own: its entry list is the end entry alone.
+    internal unsafe static AFX_MSGMAP* EmptyMessageMap()
+    {
+        byte* map = (byte*)System.Runtime.InteropServices.Marshal.AllocHGlobal(32).ToPointer();
+        memset(map, 0, 32u);
+        *(byte**)((long)map + 4) = map + 8;
+        return (AFX_MSGMAP*)map;
+    }
+
+    internal unsafe static AFX_MSGMAP* atg()
+    {
+        return resultDialogMessageMap;
+    }
+
+    internal unsafe static AFX_MSGMAP* ayg()
+    {
+        return periodDialogMessageMap;
+    }
+
+    internal unsafe static void asz(CBokforAretsResultat* self)
+    {
+        ComboBoxDtor((CComboBox*)((long)self + 176));
+        DialogDtor((CDialog*)self);
+    }
+
+    internal unsafe static void axi(CBokforAretsResultatPresenter* self)
+    {
+    }
+
+    internal unsafe static void aub(std.bu* self, ushort* value)
+    {
+        ushort* last = *(ushort**)((long)self + 4);
+        if (last != *(ushort**)((long)self + 8))
+        {
+            AllocatorConstruct((std.ch*)self, last, value);
+            *(ushort**)((long)self + 4) = last + 1;
+            return;
+        }
+        ushort* first = *(ushort**)self;
+        uint size = (uint)(last - first);
+        if (size == AllocatorMaxSize((std.ch*)self))
+        {
+            awm();
+        }
+        uint capacity = VectorCapacity(self);
+        uint grown = capacity > AllocatorMaxSize((std.ch*)self) - capacity / 2 ? AllocatorMaxSize((std.ch*)self) : capacity + capacity / 2;
+        if (grown < size + 1)
+        {
+            grown = size + 1;
+        }
+        ushort* block = AllocatorAllocate((std.ch*)self, grown);
+        AllocatorConstruct((std.ch*)self, block + size, value);
+        UninitializedMove(first, last, block, (std.ch*)self);
+        auj(self);
+        *(ushort**)self = block;
+        *(ushort**)((long)self + 4) = block + size + 1;
+        *(ushort**)((long)self + 8) = block + grown;
+    }
+
+    internal unsafe static void auj(std.bu* self)
+    {
+        ReleaseVectorStorage((void**)self);
+    }
+
+    internal unsafe static void azx(std.bt* self)
+    {
+        if (*(int*)self != 0)
+        {
+            CoupleVectorDestroyRange(self, *(CValueCouple**)self, *(CValueCouple**)((long)self + 4));
+        }
+        ReleaseVectorStorage((void**)self);
+    }
+
+    // Frees a vector's block (first, last, end at +0, +4, +8) and nulls its three pointers.
+    internal unsafe static void ReleaseVectorStorage(void** self)
+    {
+        void* block = *self;
+        if (block == null)
+        {
+            return;
+        }
+        uint bytes = (uint)((long)self[2] - (long)block);
+        if (bytes >= 4096)
+        {
+            AdjustManuallyVectorAligned(&block, &bytes);
+        }
+        delete(block, bytes);
+        self[0] = null;
+        self[1] = null;
+        self[2] = null;
+    }
+
+    internal static void awm()
+    {
+        throw new System.Runtime.InteropServices.SEHException("vector too long");
+    }
+
+    internal unsafe static void bmj(om* self, uint* newElement)
+    {
+        om.CNode** freeList = (om.CNode**)((long)self + 16);
+        if (*freeList == null)
+        {
+            uint blockSize = (uint)*(int*)((long)self + 24);
+            CPlex* block = PlexCreate((CPlex**)((long)self + 20), blockSize, 12u);
+            om.CNode* node = (om.CNode*)((long)PlexData(block) + (blockSize - 1) * 12);
+            for (uint index = 0; index < blockSize; index++)
+            {
+                *(om.CNode**)node = *freeList;
+                *freeList = node;
+                node = (om.CNode*)((long)node - 12);
+            }
+        }
+        om.CNode* added = *freeList;
+        *freeList = *(om.CNode**)added;
+        om.CNode* tail = *(om.CNode**)((long)self + 8);
+        *(om.CNode**)added = null;
+        *(om.CNode**)((long)added + 4) = tail;
+        *(uint*)((long)added + 8) = *newElement;
+        *(int*)((long)self + 12) = *(int*)((long)self + 12) + 1;
+        if (tail != null)
+        {
+            *(om.CNode**)tail = added;
+        }
+        else
+        {
+            *(om.CNode**)((long)self + 4) = added;
+        }
+        *(om.CNode**)((long)self + 8) = added;
+    }
+
+    // The bodies of these page commands are not in the module's first part, and nothing says
+    // what they do: each answers 0.
+    internal unsafe static byte azh(CPBAdmin_redper* self) => 0;
+
+    internal unsafe static byte azl(CPBAdmin_redper* self) => 0;
+
+    internal unsafe static byte azn(CPBAdmin_redper* self) => 0;
+
+    internal unsafe static byte azo(CPBAdmin_redper* self) => 0;
+
+    internal unsafe static byte azp(CPBAdmin_redper* self) => 0;
+
+    internal unsafe static byte bba(CPBAdmin_rekar* self) => 0;
+
+    internal unsafe static byte bbd(CPBAdmin_rekar* self) => 0;
+
+    internal unsafe static byte bbt(CPBAdmin_Startsida* self) => 0;
+}
