@@ -98,7 +98,7 @@ namespace ATL
     [StructLayout(LayoutKind.Sequential)] internal struct CComVariant { }
     [StructLayout(LayoutKind.Sequential)] internal struct CFileTimeSpan { }
     [StructLayout(LayoutKind.Sequential)] internal struct CHandle { }
-    [StructLayout(LayoutKind.Sequential)] internal struct CNilStringData { }
+    [StructLayout(LayoutKind.Sequential, Size = 20)] internal struct CNilStringData { }
     [StructLayout(LayoutKind.Sequential)] internal struct CRegKey { }
     [StructLayout(LayoutKind.Sequential)] internal struct CWin32Heap { }
     [StructLayout(LayoutKind.Sequential)] internal struct IAtlStringMgr { }
