@@ -276,12 +276,13 @@ internal partial class Module1
         }
         ushort* first = *(ushort**)self;
         uint size = (uint)(last - first);
-        if (size == AllocatorMaxSize((std.ch*)self))
+        uint maxSize = AllocatorMaxSize((std.ch*)self);
+        if (size == maxSize)
         {
             awm();
         }
         uint capacity = VectorCapacity(self);
-        uint grown = capacity > AllocatorMaxSize((std.ch*)self) - capacity / 2 ? AllocatorMaxSize((std.ch*)self) : capacity + capacity / 2;
+        uint grown = capacity > maxSize - capacity / 2 ? maxSize : capacity + capacity / 2;
         if (grown < size + 1)
         {
             grown = size + 1;
