@@ -11,7 +11,7 @@ internal enum IKON_INDEX { }
 internal enum OMRITNINGSHINT { }
 internal enum TA_OPTIONER_ENUM { }
 internal enum TA_STATUS { }
-internal enum __scrt_native_startup_state { uninitialized, initializing, initialized }
+internal enum __scrt_native_startup_state { uninitialized }
 [StructLayout(LayoutKind.Sequential)] internal struct CBokforAretsResultatHelper { internal enum Result { } }
 [StructLayout(LayoutKind.Sequential, Size = 28)] internal struct om { [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CNode { } }
 [StructLayout(LayoutKind.Sequential)] internal struct CArchive { }
