@@ -50,7 +50,7 @@ internal static unsafe class Host
         return (CPBAdmin_rekar*)page;
     }
 
-    // A dialog of `size` bytes whose controls at `controls` are CWnds, bound through its DoDataExchange.
+    // A dialog of `size` bytes with a CWnd constructed at each offset in `controls`; the callers bind them through the dialog's DoDataExchange.
     internal static CDialog* CreateDialog(uint size, uint template, params int[] controls)
     {
         CDialog* dialog = (CDialog*)Module1.@new(size);
