@@ -3756,7 +3756,7 @@ internal partial class Module1
                         }
                         catch (System.OutOfMemoryException)
                         {
-                            System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 8)));
+                            System.IntPtr grown = System.Runtime.InteropServices.Marshal.ReAllocHGlobal(new System.IntPtr((void*)begin), new System.IntPtr((int)(*__pexit_list_size * 4 + 16)));
                             end = (void**)((long)grown.ToPointer() - (long)begin + (long)end);
                             begin = (void**)grown.ToPointer();
                             *__pexit_list_size = *__pexit_list_size + 4;
