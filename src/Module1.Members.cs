@@ -36,6 +36,16 @@ internal partial class Module1
     [System.Runtime.CompilerServices.FixedAddressValueType]
     internal static ATL.CImage.CDCCache dcCache;
 
+    [System.Runtime.InteropServices.DllImport("Edison.dll", EntryPoint = "DialogGetThisMessageMap", CallingConvention = System.Runtime.InteropServices.CallingConvention.StdCall)]
+    [System.Security.SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe AFX_MSGMAP* DialogGetThisMessageMap();
+
+    [System.Runtime.InteropServices.UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.StdCall)]
+    internal unsafe delegate AFX_MSGMAP* GetBaseMessageMap();
+
+    // CDialog's map getter, the base of both dialogs' maps; kept so that its native address stays valid.
+    internal static unsafe readonly GetBaseMessageMap dialogBaseMessageMap = DialogGetThisMessageMap;
+
     internal static unsafe readonly AFX_MSGMAP* resultDialogMessageMap = EmptyMessageMap();
 
     internal static unsafe readonly AFX_MSGMAP* periodDialogMessageMap = EmptyMessageMap();
@@ -236,11 +246,12 @@ internal partial class Module1
         return *(CWnd**)((long)thread + 28);
     }
 
-    // A message map with no entries of its own: its entry list is the end entry alone.
+    // A dialog's message map with no entries of its own: its entry list is the end entry alone, and its base is CDialog's map.
     internal unsafe static AFX_MSGMAP* EmptyMessageMap()
     {
         byte* map = (byte*)System.Runtime.InteropServices.Marshal.AllocHGlobal(32).ToPointer();
         memset(map, 0, 32u);
+        *(System.IntPtr*)map = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(dialogBaseMessageMap);
         *(byte**)((long)map + 4) = map + 8;
         return (AFX_MSGMAP*)map;
     }

@@ -143,6 +143,22 @@ EXPORT void THISCALL DialogOnOK(void *self)
     DialogEndDialog(self, 1 /* IDOK */);
 }
 
+EXPORT void THISCALL DialogOnCancel(void *self)
+{
+    DialogEndDialog(self, 2 /* IDCANCEL */);
+}
+
+/* CDialog's message map (32-bit AFX_MSGMAP and AFX_MSGMAP_ENTRY): the commands it handles
+ * itself; CWnd's map, its own base, is not stood in. A signature of 0 ends a map. */
+typedef struct { u32 message, code, id, last_id, signature; void *handler; } msgmap_entry;
+static const msgmap_entry dialog_entries[] = {
+    { 0x111 /* WM_COMMAND */, 0, 1 /* IDOK */, 1, 1, (void *)DialogOnOK },
+    { 0x111, 0, 2 /* IDCANCEL */, 2, 1, (void *)DialogOnCancel },
+    { 0 }
+};
+static const struct { void *get_base_map; const msgmap_entry *entries; } dialog_map = { NULL, dialog_entries };
+EXPORT const void *STDCALL DialogGetThisMessageMap(void) { return &dialog_map; }
+
 EXPORT int THISCALL DialogOnInitDialog(void *self)
 {
     (void)self;

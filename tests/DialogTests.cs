@@ -1,3 +1,5 @@
+using System;
+using System.Runtime.InteropServices;
 using Xunit;
 
 public unsafe class DialogTests
@@ -41,6 +43,25 @@ public unsafe class DialogTests
         Assert.Equal(1, Host.host_has_focus(Host.ResultCombo(dialog)));
     }
 
+    [UnmanagedFunctionPointer(CallingConvention.ThisCall)]
+    private delegate void CommandHandler(CDialog* dialog);
+
+    // The handler of command `id`, looked up as MFC does: in the map, then in each base map.
+    private static CommandHandler FindCommand(AFX_MSGMAP* map, int id)
+    {
+        for (; map != null; map = *(IntPtr*)map == IntPtr.Zero ? null : Marshal.GetDelegateForFunctionPointer<Module1.GetBaseMessageMap>(*(IntPtr*)map)())
+        {
+            for (int* entry = *(int**)((long)map + 4); entry[4] != 0; entry += 6)
+            {
+                if (entry[0] == 0x111 && entry[2] == id)
+                {
+                    return Marshal.GetDelegateForFunctionPointer<CommandHandler>(new IntPtr(entry[5]));
+                }
+            }
+        }
+        return null;
+    }
+
     [Fact]
     public void DialogsGiveTheirOwnEmptyMessageMaps()
     {
@@ -53,6 +74,13 @@ public unsafe class DialogTests
         {
             Assert.Equal(0, entries[field]);
         }
+        // OK and Cancel are left to the base dialog's map.
+        CBokforAretsResultat* dialog = FilledResultDialog();
+        FindCommand(Module1.ResultDialogGetMessageMap(dialog), 1)((CDialog*)dialog);
+        Assert.Equal(1, Host.host_dialog_result((CDialog*)dialog));
+        CLasUppRedovisningsperiod* periodDialog = Host.CreatePeriodDialog();
+        FindCommand(Module1.PeriodDialogGetMessageMap(periodDialog), 2)((CDialog*)periodDialog);
+        Assert.Equal(2, Host.host_dialog_result((CDialog*)periodDialog));
     }
 
     [Fact]
