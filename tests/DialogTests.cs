@@ -76,10 +76,10 @@ public unsafe class DialogTests
         }
         // OK and Cancel are left to the base dialog's map.
         CBokforAretsResultat* dialog = FilledResultDialog();
-        FindCommand(Module1.ResultDialogGetMessageMap(dialog), 1)((CDialog*)dialog);
+        FindCommand(result, 1)((CDialog*)dialog);
         Assert.Equal(1, Host.host_dialog_result((CDialog*)dialog));
         CLasUppRedovisningsperiod* periodDialog = Host.CreatePeriodDialog();
-        FindCommand(Module1.PeriodDialogGetMessageMap(periodDialog), 2)((CDialog*)periodDialog);
+        FindCommand(period, 2)((CDialog*)periodDialog);
         Assert.Equal(2, Host.host_dialog_result((CDialog*)periodDialog));
     }
 
