@@ -380,19 +380,19 @@ internal partial class Module1
 
     // The bodies of these page commands are not in the module's first part, and nothing says
     // what they do: each answers 0.
-    internal unsafe static byte azh(CPBAdmin_redper* self) => 0;
+    internal unsafe static byte RedperCommand1(CPBAdmin_redper* self) => 0;
 
-    internal unsafe static byte azl(CPBAdmin_redper* self) => 0;
+    internal unsafe static byte RedperCommand2(CPBAdmin_redper* self) => 0;
 
-    internal unsafe static byte azn(CPBAdmin_redper* self) => 0;
+    internal unsafe static byte RedperCommand3(CPBAdmin_redper* self) => 0;
 
-    internal unsafe static byte azo(CPBAdmin_redper* self) => 0;
+    internal unsafe static byte RedperCommand4(CPBAdmin_redper* self) => 0;
 
-    internal unsafe static byte azp(CPBAdmin_redper* self) => 0;
+    internal unsafe static byte RedperCommand5(CPBAdmin_redper* self) => 0;
 
-    internal unsafe static byte bba(CPBAdmin_rekar* self) => 0;
+    internal unsafe static byte RekarCommand2(CPBAdmin_rekar* self) => 0;
 
-    internal unsafe static byte bbd(CPBAdmin_rekar* self) => 0;
+    internal unsafe static byte RekarCommand4(CPBAdmin_rekar* self) => 0;
 
-    internal unsafe static byte bbt(CPBAdmin_Startsida* self) => 0;
+    internal unsafe static byte StartPageCommand(CPBAdmin_Startsida* self) => 0;
 }

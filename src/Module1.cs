@@ -1900,27 +1900,27 @@ internal partial class Module1
 
     internal unsafe static void RedperInvokeCommand1(CPBAdmin* adm, byte* result)
     {
-        *result = azh((CPBAdmin_redper*)adm);
+        *result = RedperCommand1((CPBAdmin_redper*)adm);
     }
 
     internal unsafe static void RedperInvokeCommand2(CPBAdmin* adm, byte* result)
     {
-        *result = azl((CPBAdmin_redper*)adm);
+        *result = RedperCommand2((CPBAdmin_redper*)adm);
     }
 
     internal unsafe static void RedperInvokeCommand3(CPBAdmin* adm, byte* result)
     {
-        *result = azn((CPBAdmin_redper*)adm);
+        *result = RedperCommand3((CPBAdmin_redper*)adm);
     }
 
     internal unsafe static void RedperInvokeCommand4(CPBAdmin* adm, byte* result)
     {
-        *result = azo((CPBAdmin_redper*)adm);
+        *result = RedperCommand4((CPBAdmin_redper*)adm);
     }
 
     internal unsafe static void RedperInvokeCommand5(CPBAdmin* adm, byte* result)
     {
-        *result = azp((CPBAdmin_redper*)adm);
+        *result = RedperCommand5((CPBAdmin_redper*)adm);
     }
 
     internal unsafe static void RedperInvokeClosePeriod(CPBAdmin* adm, byte* result)
@@ -2096,7 +2096,7 @@ internal partial class Module1
 
     internal unsafe static void RekarInvokeCommand2(CPBAdmin* adm, byte* result)
     {
-        *result = bba((CPBAdmin_rekar*)adm);
+        *result = RekarCommand2((CPBAdmin_rekar*)adm);
     }
 
     internal unsafe static void RekarInvokeOpenCompany(CPBAdmin* adm, byte* result)
@@ -2106,7 +2106,7 @@ internal partial class Module1
 
     internal unsafe static void RekarInvokeCommand4(CPBAdmin* adm, byte* result)
     {
-        *result = bbd((CPBAdmin_rekar*)adm);
+        *result = RekarCommand4((CPBAdmin_rekar*)adm);
     }
 
     internal unsafe static void RekarInvokeRefreshTabs(CPBAdmin* adm, byte* result)
@@ -2178,7 +2178,7 @@ internal partial class Module1
 
     internal unsafe static void StartPageInvokeCommand(CPBAdmin* adm, byte* result)
     {
-        *result = bbt((CPBAdmin_Startsida*)adm);
+        *result = StartPageCommand((CPBAdmin_Startsida*)adm);
     }
 
     internal unsafe static void StartPageDtor(CPBAdmin_Startsida* self)
