@@ -256,23 +256,23 @@ internal partial class Module1
         return (AFX_MSGMAP*)map;
     }
 
-    internal unsafe static AFX_MSGMAP* atg()
+    internal unsafe static AFX_MSGMAP* ResultDialogGetThisMessageMap()
     {
         return resultDialogMessageMap;
     }
 
-    internal unsafe static AFX_MSGMAP* ayg()
+    internal unsafe static AFX_MSGMAP* PeriodDialogGetThisMessageMap()
     {
         return periodDialogMessageMap;
     }
 
-    internal unsafe static void asz(CBokforAretsResultat* self)
+    internal unsafe static void ResultDialogDtor(CBokforAretsResultat* self)
     {
         ComboBoxDtor((CComboBox*)((long)self + 176));
         DialogDtor((CDialog*)self);
     }
 
-    internal unsafe static void axi(CBokforAretsResultatPresenter* self)
+    internal unsafe static void PresenterDtor(CBokforAretsResultatPresenter* self)
     {
     }
 

@@ -1327,7 +1327,7 @@ internal partial class Module1
 
     internal unsafe static void* PresenterScalarDelete(CBokforAretsResultatPresenter* self, uint flags)
     {
-        axi(self);
+        PresenterDtor(self);
         if ((flags & 1) != 0)
         {
             delete(self, 28u);
@@ -1342,7 +1342,7 @@ internal partial class Module1
 
     internal unsafe static void* ResultDialogScalarDelete(CBokforAretsResultat* self, uint flags)
     {
-        asz(self);
+        ResultDialogDtor(self);
         if ((flags & 1) != 0)
         {
             if ((flags & 4) == 0)
@@ -1379,7 +1379,7 @@ internal partial class Module1
 
     internal unsafe static AFX_MSGMAP* ResultDialogGetMessageMap(CBokforAretsResultat* self)
     {
-        return atg();
+        return ResultDialogGetThisMessageMap();
     }
 
     internal unsafe static void ResultDialogOnOK(CBokforAretsResultat* self)
@@ -1880,7 +1880,7 @@ internal partial class Module1
 
     internal unsafe static AFX_MSGMAP* PeriodDialogGetMessageMap(CLasUppRedovisningsperiod* self)
     {
-        return ayg();
+        return PeriodDialogGetThisMessageMap();
     }
 
     internal unsafe static void PeriodDialogDoDataExchange(CLasUppRedovisningsperiod* self, CDataExchange* pDX)
