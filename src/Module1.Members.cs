@@ -276,7 +276,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void aub(std.bu* self, ushort* value)
+    internal unsafe static void VectorEmplaceBack(std.bu* self, ushort* value)
     {
         ushort* last = *(ushort**)((long)self + 4);
         if (last != *(ushort**)((long)self + 8))
@@ -290,7 +290,7 @@ internal partial class Module1
         uint maxSize = AllocatorMaxSize((std.ch*)self);
         if (size == maxSize)
         {
-            awm();
+            ThrowVectorTooLong();
         }
         uint capacity = VectorCapacity(self);
         uint grown = capacity > maxSize - capacity / 2 ? maxSize : capacity + capacity / 2;
@@ -301,18 +301,18 @@ internal partial class Module1
         ushort* block = AllocatorAllocate((std.ch*)self, grown);
         AllocatorConstruct((std.ch*)self, block + size, value);
         UninitializedMove(first, last, block, (std.ch*)self);
-        auj(self);
+        VectorTidy(self);
         *(ushort**)self = block;
         *(ushort**)((long)self + 4) = block + size + 1;
         *(ushort**)((long)self + 8) = block + grown;
     }
 
-    internal unsafe static void auj(std.bu* self)
+    internal unsafe static void VectorTidy(std.bu* self)
     {
         ReleaseVectorStorage((void**)self);
     }
 
-    internal unsafe static void azx(std.bt* self)
+    internal unsafe static void CoupleVectorTidy(std.bt* self)
     {
         if (*(int*)self != 0)
         {
@@ -340,12 +340,12 @@ internal partial class Module1
         self[2] = null;
     }
 
-    internal static void awm()
+    internal static void ThrowVectorTooLong()
     {
         throw new System.Runtime.InteropServices.SEHException("vector too long");
     }
 
-    internal unsafe static void bmj(om* self, uint* newElement)
+    internal unsafe static void ListAddTail(om* self, uint* newElement)
     {
         om.CNode** freeList = (om.CNode**)((long)self + 16);
         if (*freeList == null)

@@ -1409,12 +1409,12 @@ internal partial class Module1
 
     internal unsafe static void VectorPushBack(std.bu* self, ushort* value)
     {
-        aub(self, value);
+        VectorEmplaceBack(self, value);
     }
 
     internal unsafe static void VectorDestroy(std.bu* self)
     {
-        auj(self);
+        VectorTidy(self);
     }
 
     internal unsafe static std.bu* VectorConstruct(std.bu* self, std.bu* other)
@@ -1550,7 +1550,7 @@ internal partial class Module1
     {
         if (count > 2147483647u)
         {
-            awm();
+            ThrowVectorTooLong();
         }
         uint bytes = count * 2;
         void* block;
@@ -1641,7 +1641,7 @@ internal partial class Module1
     {
         if (count > 2147483647u)
         {
-            awm();
+            ThrowVectorTooLong();
         }
         return count * 2;
     }
@@ -1699,7 +1699,7 @@ internal partial class Module1
         uint blockSize = bytes + 35;
         if (blockSize <= bytes)
         {
-            awm();
+            ThrowVectorTooLong();
         }
         uint block = (uint)@new(blockSize);
         if (block == 0)
@@ -2021,7 +2021,7 @@ internal partial class Module1
 
     internal unsafe static void CoupleVectorDestroy(std.bt* self)
     {
-        azx(self);
+        CoupleVectorTidy(self);
     }
 
     internal unsafe static std.ge* CoupleVectorGetAllocator(std.bt* self)
@@ -3291,7 +3291,7 @@ internal partial class Module1
         {
             om.CNode* node = (om.CNode*)position;
             position = *(__POSITION**)node;
-            bmj(self, (uint*)((long)node + 8));
+            ListAddTail(self, (uint*)((long)node + 8));
         }
     }
 

@@ -127,7 +127,7 @@ public unsafe class LibrarySupportTests
         *(int*)((long)target + 24) = 10;
         for (uint value = 1; value <= 25; value++)
         {
-            Module1.bmj(value <= 3 ? target : source, &value);
+            Module1.ListAddTail(value <= 3 ? target : source, &value);
         }
         Module1.ListAddTail(target, source);
         Assert.Equal(25, *(int*)((long)target + 12));
