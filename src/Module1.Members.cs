@@ -198,7 +198,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bge()
+    internal unsafe static void StringMgrStaticCtor()
     {
         fixed (ATL.CNilStringData* nil = &nilStringData)
         fixed (ATL.CAtlStringMgr* manager = &stringMgr)
@@ -208,7 +208,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bhc()
+    internal unsafe static void InitGdiPlusStaticCtor()
     {
         fixed (ATL.CImage.CInitGDIPlus* init = &initGdiPlus)
         {
@@ -216,7 +216,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bhd()
+    internal unsafe static void DcCacheStaticCtor()
     {
         fixed (ATL.CImage.CDCCache* cache = &dcCache)
         {
@@ -224,8 +224,8 @@ internal partial class Module1
         }
     }
 
-    // Destroys the CImage statics that bhc and bhd made.
-    internal unsafe static void bfw()
+    // RegisterAtExit registers it: destroys the CImage statics, last made first.
+    internal unsafe static void ImageStaticsDtor()
     {
         fixed (ATL.CImage.CDCCache* cache = &dcCache)
         fixed (ATL.CImage.CInitGDIPlus* init = &initGdiPlus)

@@ -2572,7 +2572,7 @@ internal partial class Module1
 
     internal unsafe static void RegisterAtExit()
     {
-        _atexit_m(&bfw);
+        _atexit_m(&ImageStaticsDtor);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -2628,7 +2628,7 @@ internal partial class Module1
 
     internal unsafe static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* StringMgrInitializerCtor(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* self)
     {
-        bge();
+        StringMgrStaticCtor();
         return self;
     }
 
@@ -2639,7 +2639,7 @@ internal partial class Module1
 
     internal unsafe static void StringMgrInitialize()
     {
-        bge();
+        StringMgrStaticCtor();
     }
 
     internal unsafe static void* PlexData(CPlex* self)
@@ -2703,15 +2703,15 @@ internal partial class Module1
 
     internal unsafe static ATL.ATLImplementationDetails.CImageStaticInitializer* ImageInitializerCtor(ATL.ATLImplementationDetails.CImageStaticInitializer* self)
     {
-        bhc();
-        bhd();
+        InitGdiPlusStaticCtor();
+        DcCacheStaticCtor();
         return self;
     }
 
     internal unsafe static void ImageInitialize()
     {
-        bhc();
-        bhd();
+        InitGdiPlusStaticCtor();
+        DcCacheStaticCtor();
     }
 
     internal unsafe static ATL.CImage.CInitGDIPlus* InitGdiPlusCtor(ATL.CImage.CInitGDIPlus* self)
