@@ -1,24 +1,24 @@
 // The members of Module1 that its first part calls and does not hold, each derived from its callers.
 internal partial class Module1
 {
-    internal static bool arh;
+    internal static bool perProcessInitialized;
 
-    internal static bool aro;
+    internal static bool nativeStartupDone;
 
-    internal static bool arf;
+    internal static bool nativeInitialized;
 
-    internal static bool arl;
+    internal static bool nativeExitPending;
 
-    internal static int ari;
-
-    [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void** ary;
+    internal static int appDomainCount;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static unsafe void** asc;
+    internal static unsafe void** __onexitbegin_m;
 
     [System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static uint arz;
+    internal static unsafe void** __onexitend_m;
+
+    [System.Runtime.CompilerServices.FixedAddressValueType]
+    internal static uint __exit_list_size;
 
     internal static uint __scrt_native_dllmain_reason;
 
@@ -65,7 +65,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void bnt(c.LanguageSupport* self)
+    internal unsafe static void LanguageSupportInitializeCore(c.LanguageSupport* self)
     {
         vtablesProgress = c.Progress.Finished;
         InitializeDefaultAppDomain(self);
@@ -77,7 +77,7 @@ internal partial class Module1
         InitializeUninitializer(self);
     }
 
-    internal static void bnf()
+    internal static void InitializePerProcess()
     {
         perProcessProgress = c.Progress.Started;
         _initatexit_m();
@@ -107,27 +107,27 @@ internal partial class Module1
         StringMgrInitialize();
         ImageInitialize();
         RegisterAtExit();
-        arh = true;
+        perProcessInitialized = true;
         perProcessProgress = c.Progress.Finished;
     }
 
-    // The module has per-process initializers (bnf runs them) and no native start-up of its own.
+    // The module has per-process initializers and no native start-up of its own.
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool bnb() => true;
+    internal static bool HasPerProcessInitializers() => true;
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool bnc() => false;
+    internal static bool HasNativeStartup() => false;
 
-    internal unsafe static void bnw()
+    internal unsafe static void CallUninitializeDefaultDomain()
     {
         UninitializeDefaultDomain(null);
     }
 
     internal unsafe static int _atexit_m(delegate*<void> func)
     {
-        fixed (uint* size = &arz)
-        fixed (void*** end = &asc)
-        fixed (void*** begin = &ary)
+        fixed (uint* size = &__exit_list_size)
+        fixed (void*** end = &__onexitend_m)
+        fixed (void*** begin = &__onexitbegin_m)
         {
             return _atexit_helper(func, size, end, begin);
         }
@@ -135,8 +135,8 @@ internal partial class Module1
 
     internal unsafe static void _exit_callback()
     {
-        fixed (void*** end = &asc)
-        fixed (void*** begin = &ary)
+        fixed (void*** end = &__onexitend_m)
+        fixed (void*** begin = &__onexitbegin_m)
         {
             RunExitList(begin, end);
         }

@@ -3400,11 +3400,11 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool ShouldInitializeNative() => (bnb() && !arh) || (bnc() && !aro && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+    internal static bool ShouldInitializeNative() => (HasPerProcessInitializers() && !perProcessInitialized) || (HasNativeStartup() && !nativeStartupDone && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNativeInitialized()
-        => arf;
+        => nativeInitialized;
 
     internal static void ResetInitializedFlag()
     {
@@ -3445,7 +3445,7 @@ internal partial class Module1
     internal unsafe static void InitializeDefaultAppDomain(c.LanguageSupport* self)
     {
         GcRootSetString((yt*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bnf();
+        InitializePerProcess();
     }
 
     [System.Security.SecurityCritical]
@@ -3466,14 +3466,14 @@ internal partial class Module1
     internal unsafe static int UninitializeDefaultDomain(void* cookie)
     {
         _exit_callback();
-        arh = false;
-        if (arl)
+        perProcessInitialized = false;
+        if (nativeExitPending)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            arl = false;
+            nativeExitPending = false;
         }
-        aro = false;
+        nativeStartupDone = false;
         return 0;
     }
 
@@ -3484,11 +3484,11 @@ internal partial class Module1
     {
         if (initializedFlag != 0 && System.Threading.Interlocked.Exchange(ref uninitializedFlag, 1) == 0)
         {
-            bool lastDomain = System.Threading.Interlocked.Decrement(ref ari) == 0;
+            bool lastDomain = System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             CallAppExitCallback();
             if (lastDomain)
             {
-                bnw();
+                CallUninitializeDefaultDomain();
             }
         }
     }
@@ -3500,11 +3500,11 @@ internal partial class Module1
     {
         try
         {
-            bool lastDomain = System.Threading.Interlocked.Decrement(ref ari) == 0;
+            bool lastDomain = System.Threading.Interlocked.Decrement(ref appDomainCount) == 0;
             CallAppExitCallback();
             if (lastDomain)
             {
-                bnw();
+                CallUninitializeDefaultDomain();
             }
         }
         catch (System.Exception exception)
@@ -3542,10 +3542,10 @@ internal partial class Module1
             }
             finally
             {
-                System.Threading.Interlocked.Increment(ref ari);
+                System.Threading.Interlocked.Increment(ref appDomainCount);
                 incremented = true;
             }
-            bnt(self);
+            LanguageSupportInitializeCore(self);
         }
         catch (System.Exception exception)
         {
@@ -3793,9 +3793,9 @@ internal partial class Module1
         if (InitializeLock() == initialized)
         {
             System.IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            ary = (void**)EncodePointer(block.ToPointer());
-            asc = ary;
-            arz = 32u;
+            __onexitbegin_m = (void**)EncodePointer(block.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;
