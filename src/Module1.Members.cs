@@ -179,17 +179,17 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void boj(object value)
+    internal unsafe static void SetLockHandle(object value)
     {
         lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static object bok()
+    internal static object GetLockObject()
     {
         return GetLockHandle() is System.Runtime.InteropServices.GCHandle handle ? handle.Target : null;
     }
 
-    internal unsafe static void bol()
+    internal unsafe static void FreeLockHandle()
     {
         if (GetLockHandle() is System.Runtime.InteropServices.GCHandle handle)
         {

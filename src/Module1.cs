@@ -3634,13 +3634,13 @@ internal partial class Module1
     internal unsafe static void SetLockObject(object value)
     {
         lockHandle = null;
-        boj(value);
+        SetLockHandle(value);
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool IsLockInitialized() => bok() != null;
+    internal static bool IsLockInitialized() => GetLockObject() != null;
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
@@ -3661,7 +3661,7 @@ internal partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            bol();
+            FreeLockHandle();
         }
     }
 
@@ -3669,14 +3669,14 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal static void EnterLock()
     {
-        System.Threading.Monitor.Enter(bok());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static void ExitLock()
     {
-        System.Threading.Monitor.Exit(bok());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     [System.Diagnostics.DebuggerStepThrough]

@@ -53,7 +53,7 @@ public unsafe class LibrarySupportTests
         int references = Module1.lockRefCount;
         Assert.True(references > 0);
         Assert.True(Module1.TryEnterLock());
-        Assert.True(System.Threading.Monitor.IsEntered(Module1.bok()));
+        Assert.True(System.Threading.Monitor.IsEntered(Module1.GetLockObject()));
         Assert.True(Module1.TryExitLock());
         for (int count = 0; count < references; count++)
         {
