@@ -3444,7 +3444,7 @@ internal partial class Module1
     [System.Security.SecuritySafeCritical]
     internal unsafe static void InitializeDefaultAppDomain(c.LanguageSupport* self)
     {
-        GcRootSetString((yt*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        GcRootSetString((GcRootString*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializePerProcess();
     }
 
@@ -3452,7 +3452,7 @@ internal partial class Module1
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static void InitializeUninitializer(c.LanguageSupport* self)
     {
-        GcRootSetString((yt*)self, "The C++ module failed to load during registration for the unload events.\n");
+        GcRootSetString((GcRootString*)self, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new System.EventHandler(OnDomainUnload));
     }
 
@@ -3516,14 +3516,14 @@ internal partial class Module1
     [System.Security.SecurityCritical]
     internal unsafe static c.LanguageSupport* LanguageSupportCtor(c.LanguageSupport* self)
     {
-        GcRootCtor((yt*)self);
+        GcRootCtor((GcRootString*)self);
         return self;
     }
 
     [System.Security.SecurityCritical]
     internal unsafe static void LanguageSupportDtor(c.LanguageSupport* self)
     {
-        GcRootDtor((yt*)self);
+        GcRootDtor((GcRootString*)self);
     }
 
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -3535,7 +3535,7 @@ internal partial class Module1
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            GcRootSetString((yt*)self, "The C++ module failed to load.\n");
+            GcRootSetString((GcRootString*)self, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -3553,12 +3553,12 @@ internal partial class Module1
             {
                 Cleanup(self, exception);
             }
-            ThrowModuleLoadException(GcRootGetString((yt*)self), exception);
+            ThrowModuleLoadException(GcRootGetString((GcRootString*)self), exception);
         }
     }
 
     [System.Security.SecuritySafeCritical]
-    internal unsafe static string GcRootGetString(yt* self)
+    internal unsafe static string GcRootGetString(GcRootString* self)
     {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -3567,7 +3567,7 @@ internal partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static yt* GcRootSetString(yt* self, string text)
+    internal unsafe static GcRootString* GcRootSetString(GcRootString* self, string text)
     {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -3577,7 +3577,7 @@ internal partial class Module1
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
-    internal unsafe static void GcRootDtor(yt* self)
+    internal unsafe static void GcRootDtor(GcRootString* self)
     {
         System.IntPtr pointer = new System.IntPtr(*(int*)self);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
@@ -3587,7 +3587,7 @@ internal partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static yt* GcRootCtor(yt* self)
+    internal unsafe static GcRootString* GcRootCtor(GcRootString* self)
     {
         System.IntPtr pointer = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *(void**)self = pointer.ToPointer();

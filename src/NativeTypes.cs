@@ -79,7 +79,7 @@ internal enum __scrt_native_startup_state { uninitialized }
 [StructLayout(LayoutKind.Sequential)] internal struct _variant_t { }
 [StructLayout(LayoutKind.Sequential)] internal struct tabell_str { }
 [StructLayout(LayoutKind.Sequential)] internal struct tagVARIANT { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct yt { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct GcRootString { }
 
 namespace ATL
 {
