@@ -345,37 +345,37 @@ internal partial class Module1
         throw new System.Runtime.InteropServices.SEHException("vector too long");
     }
 
-    internal unsafe static void ListAddTail(om* self, uint* newElement)
+    internal unsafe static void ListAddTail(CUIntList* self, uint* newElement)
     {
-        om.CNode** freeList = (om.CNode**)((long)self + 16);
+        CUIntList.CNode** freeList = (CUIntList.CNode**)((long)self + 16);
         if (*freeList == null)
         {
             uint blockSize = (uint)*(int*)((long)self + 24);
             CPlex* block = PlexCreate((CPlex**)((long)self + 20), blockSize, 12u);
-            om.CNode* node = (om.CNode*)((long)PlexData(block) + (blockSize - 1) * 12);
+            CUIntList.CNode* node = (CUIntList.CNode*)((long)PlexData(block) + (blockSize - 1) * 12);
             for (uint index = 0; index < blockSize; index++)
             {
-                *(om.CNode**)node = *freeList;
+                *(CUIntList.CNode**)node = *freeList;
                 *freeList = node;
-                node = (om.CNode*)((long)node - 12);
+                node = (CUIntList.CNode*)((long)node - 12);
             }
         }
-        om.CNode* added = *freeList;
-        *freeList = *(om.CNode**)added;
-        om.CNode* tail = *(om.CNode**)((long)self + 8);
-        *(om.CNode**)added = null;
-        *(om.CNode**)((long)added + 4) = tail;
+        CUIntList.CNode* added = *freeList;
+        *freeList = *(CUIntList.CNode**)added;
+        CUIntList.CNode* tail = *(CUIntList.CNode**)((long)self + 8);
+        *(CUIntList.CNode**)added = null;
+        *(CUIntList.CNode**)((long)added + 4) = tail;
         *(uint*)((long)added + 8) = *newElement;
         *(int*)((long)self + 12) = *(int*)((long)self + 12) + 1;
         if (tail != null)
         {
-            *(om.CNode**)tail = added;
+            *(CUIntList.CNode**)tail = added;
         }
         else
         {
-            *(om.CNode**)((long)self + 4) = added;
+            *(CUIntList.CNode**)((long)self + 4) = added;
         }
-        *(om.CNode**)((long)self + 8) = added;
+        *(CUIntList.CNode**)((long)self + 8) = added;
     }
 
     // The bodies of these page commands are not in the module's first part, and nothing says

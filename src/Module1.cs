@@ -3280,7 +3280,7 @@ internal partial class Module1
         return n + ((int)nAlign - 1) & ~((int)nAlign - 1);
     }
 
-    internal unsafe static void ListAddTail(om* self, om* pNewList)
+    internal unsafe static void ListAddTail(CUIntList* self, CUIntList* pNewList)
     {
         if (pNewList == null)
         {
@@ -3289,13 +3289,13 @@ internal partial class Module1
         __POSITION* position = *(__POSITION**)((long)pNewList + 4);
         while (position != null)
         {
-            om.CNode* node = (om.CNode*)position;
+            CUIntList.CNode* node = (CUIntList.CNode*)position;
             position = *(__POSITION**)node;
             ListAddTail(self, (uint*)((long)node + 8));
         }
     }
 
-    internal unsafe static void ListRemoveAll(om* self)
+    internal unsafe static void ListRemoveAll(CUIntList* self)
     {
         *(int*)((long)self + 12) = 0;
         *(int*)((long)self + 16) = 0;
@@ -3310,14 +3310,14 @@ internal partial class Module1
         StringDtor((ATL.bv*)self);
     }
 
-    internal unsafe static __POSITION* ListGetHeadPosition(om* self)
+    internal unsafe static __POSITION* ListGetHeadPosition(CUIntList* self)
     {
         return *(__POSITION**)((long)self + 4);
     }
 
-    internal unsafe static uint* ListGetNext(om* self, __POSITION** rPosition)
+    internal unsafe static uint* ListGetNext(CUIntList* self, __POSITION** rPosition)
     {
-        om.CNode* node = *(om.CNode**)rPosition;
+        CUIntList.CNode* node = *(CUIntList.CNode**)rPosition;
         *(int*)rPosition = *(int*)node;
         return (uint*)((long)node + 8);
     }

@@ -13,7 +13,7 @@ internal enum TA_OPTIONER_ENUM { }
 internal enum TA_STATUS { }
 internal enum __scrt_native_startup_state { uninitialized }
 [StructLayout(LayoutKind.Sequential)] internal struct CBokforAretsResultatHelper { internal enum Result { } }
-[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct om { [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CNode { } }
+[StructLayout(LayoutKind.Sequential, Size = 28)] internal struct CUIntList { [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct CNode { } }
 [StructLayout(LayoutKind.Sequential)] internal struct CArchive { }
 [StructLayout(LayoutKind.Sequential, Size = 312)] internal struct CBokforAretsResultat { }
 [StructLayout(LayoutKind.Sequential)] internal struct CBokforAretsResultatDTO { }

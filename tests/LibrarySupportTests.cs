@@ -122,7 +122,7 @@ public unsafe class LibrarySupportTests
     [Fact]
     public void ListAddTailAppendsAListWhichWalksAndEmpties()
     {
-        om* source = Zeroed<om>(28u), target = Zeroed<om>(28u);
+        CUIntList* source = Zeroed<CUIntList>(28u), target = Zeroed<CUIntList>(28u);
         *(int*)((long)source + 24) = 10;
         *(int*)((long)target + 24) = 10;
         for (uint value = 1; value <= 25; value++)
