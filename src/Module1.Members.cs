@@ -1,4 +1,4 @@
-// The members of Module1 that its first part calls and does not hold, each derived from its callers.
+// The rest of Module1: its start-up state and static constructor, and the members Module1.cs calls.
 internal partial class Module1
 {
     internal static bool perProcessInitialized;
@@ -350,7 +350,7 @@ internal partial class Module1
         CUIntList.CNode** freeList = (CUIntList.CNode**)((long)self + 16);
         if (*freeList == null)
         {
-            uint blockSize = (uint)*(int*)((long)self + 24);
+            uint blockSize = *(uint*)((long)self + 24);
             CPlex* block = PlexCreate((CPlex**)((long)self + 20), blockSize, 12u);
             CUIntList.CNode* node = (CUIntList.CNode*)((long)PlexData(block) + (blockSize - 1) * 12);
             for (uint index = 0; index < blockSize; index++)
@@ -378,8 +378,7 @@ internal partial class Module1
         *(CUIntList.CNode**)((long)self + 8) = added;
     }
 
-    // The bodies of these page commands are not in the module's first part, and nothing says
-    // what they do: each answers 0.
+    // Nothing in the module says what these page commands do: each answers 0.
     internal unsafe static byte RedperCommand1(CPBAdmin_redper* self) => 0;
 
     internal unsafe static byte RedperCommand2(CPBAdmin_redper* self) => 0;
